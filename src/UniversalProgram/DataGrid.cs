@@ -343,7 +343,8 @@ namespace UniversalProgram
                 updownlength50umOM2.Text = (Addrlength50umOM2[1] * int.Parse(numeric_grid.Rows[Convert.ToInt16(Addrlength50umOM2[0]) / 16].Cells[Convert.ToInt16(Addrlength50umOM2[0]) % 16 + 1].Value.ToString(), System.Globalization.NumberStyles.HexNumber)).ToString();
                 updownlength62umOM1.Text = (Addrlength62umOM1[1] * int.Parse(numeric_grid.Rows[Convert.ToInt16(Addrlength62umOM1[0]) / 16].Cells[Convert.ToInt16(Addrlength62umOM1[0]) % 16 + 1].Value.ToString(), System.Globalization.NumberStyles.HexNumber)).ToString();
                 updownlength50umOM4.Text = (Addrlength50umOM4[1] * int.Parse(numeric_grid.Rows[Convert.ToInt16(Addrlength50umOM4[0]) / 16].Cells[Convert.ToInt16(Addrlength50umOM4[0]) % 16 + 1].Value.ToString(), System.Globalization.NumberStyles.HexNumber)).ToString();
-                updownlength50umOM3.Text = (Addrlength50umOM3[1] * int.Parse(numeric_grid.Rows[Convert.ToInt16(Addrlength50umOM3[0]) / 16].Cells[Convert.ToInt16(Addrlength50umOM3[0]) % 16 + 1].Value.ToString(), System.Globalization.NumberStyles.HexNumber)).ToString();
+                if (Addrlength50umOM3 != null) // XFP and QSFP have no OM3 length
+                    updownlength50umOM3.Text = (Addrlength50umOM3[1] * int.Parse(numeric_grid.Rows[Convert.ToInt16(Addrlength50umOM3[0]) / 16].Cells[Convert.ToInt16(Addrlength50umOM3[0]) % 16 + 1].Value.ToString(), System.Globalization.NumberStyles.HexNumber)).ToString();
                 // The wavelength spans two cells, and their hex texts are joined high byte first
                 // before parsing. For example, "05" + "1E" gives 0x051E = 1310, which is then
                 // multiplied by the step in element [2].

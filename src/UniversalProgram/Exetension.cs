@@ -1,4 +1,3 @@
-using AddLibrary;
 using PcapDotNet.Core;
 using System;
 using System.Text;
