@@ -449,9 +449,8 @@ namespace UniversalProgram
             List<Byte> Mass_temp = new List<byte>(); 
             try
             {
-                // Unlike the display method, this requires stop to be strictly greater than start,
-                // so a single-byte range only shows the error.
-                if (addr[1] > addr[0])
+                // As in the display method, equal start and stop save a single byte.
+                if (addr[1] >= addr[0])
                 {
                     int j = addr[0] % 16 + 1;                //столбец
                     int i = addr[0] / 16;                    //ряд

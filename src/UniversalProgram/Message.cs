@@ -38,17 +38,16 @@ namespace UniversalProgram
 
         public void Info(string message)
         {
-            // "hh" is the 12-hour clock with no AM/PM, so morning and evening times look alike.
-            SetText(myConsole, string.Format("{0:hh:mm:ss} {2} {1} \r\n", DateTime.Now, message, " INFO >> "), Color.Black);
+            SetText(myConsole, string.Format("{0:HH:mm:ss} {2} {1} \r\n", DateTime.Now, message, " INFO >> "), Color.Black);
         }
 
         public void Error(string message)
         {
-            SetText(myConsole, string.Format("{0:hh:mm:ss} {2} {1} \r\n", DateTime.Now, message, "ERROR >> "), Color.Red);
+            SetText(myConsole, string.Format("{0:HH:mm:ss} {2} {1} \r\n", DateTime.Now, message, "ERROR >> "), Color.Red);
         }
         public void Success(string message)
         {
-            SetText(myConsole, string.Format("{0:hh:mm:ss} {2} {1} \r\n", DateTime.Now, message, "   OK >> "), Color.Green);
+            SetText(myConsole, string.Format("{0:HH:mm:ss} {2} {1} \r\n", DateTime.Now, message, "   OK >> "), Color.Green);
         }
 
 
@@ -58,7 +57,7 @@ namespace UniversalProgram
         public void ProcentMessage(string message)
         {
 
-            SetText(myConsole, string.Format("{0:hh:mm:ss} >> {1} \r\n", DateTime.Now, message), Color.Black);
+            SetText(myConsole, string.Format("{0:HH:mm:ss} >> {1} \r\n", DateTime.Now, message), Color.Black);
 
         }
 
