@@ -400,10 +400,8 @@ class Ethernet : InterfaceConnection
                                 Array.Clear(commandWrite, 0, commandWrite.Length);
                                 commandWrite[0] = 0x99; // Команда для записи данных 
                                 commandWrite[2] = slaveAddr;
-                                // The final frame's count field holds the real remainder. Full
-                                // frames hold countWrite, which is the size minus one, so the two
-                                // count fields are not on the same scale.
-                                commandWrite[4] = Convert.ToByte(countItake);
+                                // Like the full frames, the count field holds the size minus one.
+                                commandWrite[4] = Convert.ToByte(countItake - 1);
                                 commandWrite[3] = initialAddr;
 
                                 countWriting = 0;

@@ -30,11 +30,15 @@ class GSM : InterfaceConnection
         // and status stays false.
         IAsyncResult ar = client.BeginConnect(IPAddress, 3000, null, null);
 
-        // Success here only means the handshake finished within the wait; a refused connection
-        // also completes the wait handle, so status can be true without a connection.
+        // A refused connection also completes the wait handle, so the client is asked whether it
+        // is connected.
         if (!ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1), false))
         {
             message.Error("Время ожидания поключения к устройству истекло");
+        }
+        else if (!client.Connected)
+        {
+            message.Error("Не удалось подключиться к устройству GSM(IP: " + IPAddress + ")");
         }
         else
         {
@@ -245,7 +249,7 @@ class GSM : InterfaceConnection
                         Array.Clear(commandWrite, 0, commandWrite.Length);
                         commandWrite[0] = 0x99; // Команда для записи данных 
                         commandWrite[2] = slaveAddr;
-                        commandWrite[4] = Convert.ToByte(countItake);
+                        commandWrite[4] = Convert.ToByte(countItake - 1);
                         commandWrite[3] = initialAddr;
 
                         countWriting = 0;
