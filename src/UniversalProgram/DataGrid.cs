@@ -474,6 +474,9 @@ namespace UniversalProgram
                                 {
                                     Mass_temp.Add(Convert.ToByte(Exetension.str_byte_2_int(numeric_grid.Rows[i1].Cells[x].Value.ToString())));
                                 }
+                                // As in DataGrid_Show, the rows after the first start at the first
+                                // data column.
+                                j = 1;
                             }
                             else
                             {
