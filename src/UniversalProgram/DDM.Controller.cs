@@ -165,15 +165,16 @@ namespace UniversalProgram
                 connectedDevice.writeFromInterface(Convert.ToByte(SlaveAddr), 127, 0, new[] { Convert.ToByte(Table) });
                 Thread.Sleep(10);
             }
-               byte[] Property_SFF = connectedDevice.readFromInterface(Convert.ToByte(SlaveAddr), 0, 128);
-               // The combined buffer is twice the read length, so a 128-byte read gives 256
+               // The count is one less than the bytes read: all 256 bytes, so that the QSFP
+               // thresholds at 0x80..0xC7 of table 3 are reached.
+               byte[] Property_SFF = connectedDevice.readFromInterface(Convert.ToByte(SlaveAddr), 0, 255);
+               // The combined buffer is twice the read length, so a 256-byte read gives 512
                // entries.
                byte[] DDM_DataBase = new byte[Property_SFF.Length + Property_SFF.Length];
                Property_SFF.CopyTo(DDM_DataBase, 0);                                                                  // добавляем в новый массив старые параметры - ниже дополняем его 
                // The second copy starts one position early, so it overwrites the last byte of the
-               // first. With a 128-byte read, entries 0 to 126 are device bytes 0 to 126, entry
-               // 127 is device byte 0, entries 128 to 254 are device bytes 1 to 127, and entry 255
-               // stays 0. Any threshold offset of 256 or more throws.
+               // first. With a 256-byte read, entries 0 to 254 are device bytes 0 to 254, entry
+               // 255 is device byte 0, and entries 256 to 510 are device bytes 1 to 255.
                Property_SFF.CopyTo(DDM_DataBase, Property_SFF.Length - 1);
 
 //H Alarm
@@ -552,8 +553,9 @@ namespace UniversalProgram
         /// </summary>
         private void AW_grid_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            // A cell left empty has a null Value, so ToString throws NullReferenceException. The
-            // catch drops that edit and keeps the old converted value.
+            // A cell left empty has a null Value, so ToString throws NullReferenceException, or an
+            // empty text, which the hex parse refuses. The catch drops that edit and keeps the old
+            // converted value.
             try
             {
                 if (e.RowIndex == 0)
@@ -573,7 +575,7 @@ namespace UniversalProgram
                     AW_grid.Rows[e.RowIndex].Cells[AW_grid.CurrentCell.ColumnIndex - 1].Value = Function.GetDbmAW(AW_grid.Rows[e.RowIndex].Cells[(AW_grid.CurrentCell.ColumnIndex)].Value.ToString());
                 }
             }
-            catch (NullReferenceException)
+            catch (Exception ex) when (ex is NullReferenceException || ex is ArgumentOutOfRangeException)
             {
                 
             }
