@@ -57,13 +57,17 @@ namespace PcapDotNet.Core
         }
     }
 
+    /// <summary>
+    /// A compiled filter. It is applied as packets are handed out rather than in the kernel,
+    /// where setting it would drop a reply already captured after the probe went out.
+    /// </summary>
     public sealed class BerkeleyPacketFilter : IDisposable
     {
-        internal readonly string Expression;
+        internal readonly BpfProgram Program;
 
         internal BerkeleyPacketFilter(string expression)
         {
-            Expression = expression;
+            Program = BpfProgram.Create(PacketDotNet.LinkLayers.Ethernet, expression);
         }
 
         public void Dispose() { }
@@ -72,6 +76,7 @@ namespace PcapDotNet.Core
     public sealed class PacketCommunicator : IDisposable
     {
         private readonly LibPcapLiveDevice device;
+        private BpfProgram filter;
         private bool breakRequested;
 
         internal PacketCommunicator(LibPcapLiveDevice device)
@@ -86,28 +91,34 @@ namespace PcapDotNet.Core
 
         public BerkeleyPacketFilter CreateFilter(string filterValue)
         {
-            string error;
-            if (!PcapDevice.CheckFilter(filterValue, out error)) throw new ArgumentException(error, "filterValue");
             return new BerkeleyPacketFilter(filterValue);
         }
 
         public void SetFilter(BerkeleyPacketFilter filter)
         {
-            device.Filter = filter.Expression;
+            this.filter = filter.Program;
         }
 
         /// <summary>
-        /// Hands up to count packets to callback; returns earlier on Break, or when a wait of the
-        /// read timeout brings no packet.
+        /// Hands up to count packets that pass the filter to callback. A wait of the read timeout
+        /// that brings no packet counts as one of them; Break or an error ends it at once.
         /// </summary>
         public void ReceivePackets(int count, HandlePacket callback)
         {
             breakRequested = false;
             PacketCapture capture;
-            for (int i = 0; i < count && !breakRequested; i++)
+            for (int i = 0; i < count && !breakRequested; )
             {
-                if (device.GetNextPacket(out capture) != GetPacketStatus.PacketRead) return;
-                callback(new Packet(capture.GetPacket().Data));
+                GetPacketStatus status = device.GetNextPacket(out capture);
+                if (status == GetPacketStatus.ReadTimeout) i++;
+                else if (status != GetPacketStatus.PacketRead) return;
+                else
+                {
+                    byte[] data = capture.GetPacket().Data;
+                    if (filter != null && !filter.Matches(data)) continue;
+                    callback(new Packet(data));
+                    i++;
+                }
             }
         }
 
