@@ -45,13 +45,13 @@ public class LinkTests
             Assert.Contains(connected, ui.Log);
             Load(ui, first);
             ui.Transfer("write_button", "A0", "00", "2F");
-            // Eleven bytes: a frame of eight, then a short one of three.
+            // 31 bytes over three rows: three frames of eight, then a short one of seven.
             Load(ui, second);
-            ui.Transfer("write_button", "A0", "10", "1A");
+            ui.Transfer("write_button", "A0", "0C", "2A");
             ui.Click("clear_button");
             ui.Transfer("read_button", "A0", "00", "2F");
             byte[] expected = first.Take(0x30).ToArray();
-            Array.Copy(second, 0x10, expected, 0x10, 11);
+            Array.Copy(second, 0x0C, expected, 0x0C, 31);
             Assert.Equal(expected.Select(b => b.ToString("X2")), Enumerable.Range(0, 0x30).Select(ui.Hex));
             ui.Click("disconnect_button");
             Assert.Contains(closed, ui.Log);

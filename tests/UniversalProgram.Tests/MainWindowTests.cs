@@ -158,10 +158,12 @@ public class MainWindowTests
         {
             ui.ConnectCp2112();
             ui.Call("LoadFile", Ui.TempFile(new byte[] { 0x11, 0x22, 0x33 }));
+            ui.Transfer("write_button", "A2", "00", "02");
+            ui.Call("LoadFile", Ui.TempFile(new byte[] { 0x44, 0x55, 0x66 }));
             ui.Transfer("write_button", "A2", "01", "01");
             ui.Click("clear_button");
             ui.Transfer("read_button", "A2", "00", "02");
-            Assert.Equal(new[] { "00", "22", "00" }, Enumerable.Range(0, 3).Select(ui.Hex));
+            Assert.Equal(new[] { "11", "55", "33" }, Enumerable.Range(0, 3).Select(ui.Hex));
             Assert.Empty(ui.Dialogs);
         }
     }

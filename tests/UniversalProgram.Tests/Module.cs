@@ -51,4 +51,55 @@ static class Module
         m[first] = a;
         m[second] = b;
     }
+
+    /// <summary>
+    /// Monitoring image for slave A2 (SFP) or A0 (XFP, QSFP; the QSFP thresholds in table 3):
+    /// thresholds, live values and flags at the places that the DDM maps of each type give.
+    /// </summary>
+    public static byte[] Ddm(int type)
+    {
+        byte[] m = new byte[256];
+        int[] limits = type == 0 ? new[] { 0x00, 0x08, 0x10, 0x18, 0x20 }
+                     : type == 1 ? new[] { 2, 42, 18, 26, 34 }
+                     : new[] { 0x80, 0x90, 0xB8, 0xC0, 0xB0 };
+        // Temperature, voltage, bias, TX power, RX power; each high alarm, low alarm, high warning, low warning.
+        ushort[][] words =
+        {
+            new ushort[] { 0x5000, 0xF600, 0x4B00, 0xFB00 },
+            new ushort[] { 0x8CA0, 0x7530, 0x88B8, 0x7918 },
+            new ushort[] { 0x2710, 0x01F4, 0x1F40, 0x03E8 },
+            new ushort[] { 0x2710, 0x03E8, 0x1F40, 0x04E2 },
+            new ushort[] { 0x2710, 0x03E8, 0x1F40, 0x04E2 },
+        };
+        for (int q = 0; q < 5; q++)
+            for (int k = 0; k < 4; k++) Word(m, limits[q] + 2 * k, words[q][k]);
+        if (type == 0)
+        {
+            Word(m, 0x60, 0x1980); Word(m, 0x62, 0x80E8); Word(m, 0x64, 0x0FA0); Word(m, 0x66, 0x1388); Word(m, 0x68, 0x07D0);
+            m[0x70] = 0x84; m[0x71] = 0x40; m[0x74] = 0x10; m[0x75] = 0x80;
+        }
+        else if (type == 1)
+        {
+            Word(m, 96, 0x1980); Word(m, 106, 0x80E8); Word(m, 100, 0x0FA0); Word(m, 102, 0x1388); Word(m, 104, 0x07D0);
+            m[80] = 0x84; m[81] = 0x40; m[82] = 0x00; m[83] = 0x90;
+        }
+        else
+        {
+            Word(m, 0x16, 0x1980); Word(m, 0x1A, 0x80E8);
+            ushort[] bias = { 0x0FA0, 0x1388, 0x1770, 0x1B58 };
+            for (int ch = 0; ch < 4; ch++)
+            {
+                Word(m, 0x2A + 2 * ch, bias[ch]); Word(m, 0x32 + 2 * ch, 0x1388); Word(m, 0x22 + 2 * ch, 0x07D0);
+            }
+            m[0x06] = 0x80; m[0x07] = 0x10; m[0x0B] = 0x40; m[0x0E] = 0x02; m[0x09] = 0x60;
+            m[127] = 3;
+        }
+        return m;
+    }
+
+    static void Word(byte[] m, int addr, ushort value)
+    {
+        m[addr] = (byte)(value >> 8);
+        m[addr + 1] = (byte)value;
+    }
 }

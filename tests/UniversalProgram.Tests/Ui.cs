@@ -114,7 +114,7 @@ sealed class Ui : IDisposable
     public void Dispose()
     {
         closer.Dispose();
-        Form.Close();
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
         Form.Dispose();
     }
 }
