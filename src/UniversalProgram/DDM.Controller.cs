@@ -421,6 +421,8 @@ namespace UniversalProgram
                     ddm_grid.Rows[indexRows].Cells[count].Style.BackColor = Color.LightGreen;  // Установка окраски значения
                 count++;
             }
+            // Under Mono a cell is repainted when its value changes, not when its style does.
+            ddm_grid.InvalidateRow(indexRows);
         }
 
         /// <summary>
