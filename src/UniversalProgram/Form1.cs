@@ -236,6 +236,9 @@ namespace UniversalProgram
             {
                 showing = false;
             }
+            // The field and checksum colours are cell styles, which Mono does not repaint by itself.
+            numeric_grid.Invalidate();
+            char_grid.Invalidate();
         }
 
         private void Type_box_SelectedIndexChanged(object sender, EventArgs e)
