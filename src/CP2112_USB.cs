@@ -210,7 +210,9 @@ class CP2112_USB : InterfaceConnection
             {                
                 for (int i = initialWrite; (i < (initialWrite + bufferWrite.Length)); i += sizeCommand)           //сколько кругов в буфере f 0x8
                 {
-                    for (int k = 1; k < (sizeCommand + 1); k++) //выделить из буфера 8 байт Убрать оттуда заголовок
+                    // The last frame carries only the bytes left of the buffer.
+                    int frameSize = Math.Min(sizeCommand, bufferWrite.Length - j);
+                    for (int k = 1; k < (frameSize + 1); k++) //выделить из буфера 8 байт Убрать оттуда заголовок
                     {
                         // Convert.ToByte throws once the register passes 255. Nothing here catches
                         // it.
@@ -220,7 +222,7 @@ class CP2112_USB : InterfaceConnection
                         dataBuffer[k] = bufferWrite[j++];  //чтение с Tx
                     }
 
-                    CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, (byte)(sizeCommand + 1));
+                    CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, (byte)(frameSize + 1));
 
                     System.Threading.Thread.Sleep(delay);
                     totalWriteBytes += sizeCommand;
