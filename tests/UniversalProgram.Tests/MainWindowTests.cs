@@ -152,18 +152,24 @@ public class MainWindowTests
     }
 
     [Fact]
-    public void One_byte_is_written_and_read()
+    public void One_byte_and_an_uneven_long_range_are_written_and_read()
     {
+        byte[] first = Module.Sfp(), second = Module.Upper();
         using (var ui = new Ui())
         {
             ui.ConnectCp2112();
-            ui.Call("LoadFile", Ui.TempFile(new byte[] { 0x11, 0x22, 0x33 }));
-            ui.Transfer("write_button", "A2", "00", "02");
-            ui.Call("LoadFile", Ui.TempFile(new byte[] { 0x44, 0x55, 0x66 }));
+            ui.Call("LoadFile", Ui.TempFile(first));
+            ui.Transfer("write_button", "A2", "00", "7F");
+            ui.Call("LoadFile", Ui.TempFile(second));
             ui.Transfer("write_button", "A2", "01", "01");
+            // 75 bytes: nine frames of eight, then one of three.
+            ui.Transfer("write_button", "A2", "10", "5A");
             ui.Click("clear_button");
-            ui.Transfer("read_button", "A2", "00", "02");
-            Assert.Equal(new[] { "11", "55", "33" }, Enumerable.Range(0, 3).Select(ui.Hex));
+            ui.Transfer("read_button", "A2", "00", "7F");
+            byte[] expected = first.Take(128).ToArray();
+            expected[1] = second[1];
+            Array.Copy(second, 0x10, expected, 0x10, 75);
+            Assert.Equal(expected.Select(b => b.ToString("X2")), Enumerable.Range(0, 128).Select(ui.Hex));
             Assert.Empty(ui.Dialogs);
         }
     }
