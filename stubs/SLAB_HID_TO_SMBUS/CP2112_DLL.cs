@@ -22,7 +22,7 @@ namespace SLAB_HID_TO_SMBUS
         private const ushort Vid = 0x10C4, Pid = 0xEA90;
         private static readonly IntPtr Handle = new IntPtr(1);
 
-        public static readonly ModuleMemory Module = new ModuleMemory();
+        private static readonly ModuleMemory Module = new ModuleMemory();
         private static bool opened;
         private static uint responseTimeout;
         private static readonly Queue<byte> response = new Queue<byte>();
