@@ -237,17 +237,17 @@ class CP2112_USB : InterfaceConnection
             int j = 0;
             int totalWriteBytes = 0;                                                   //кол-во переданных данных
             byte initialAddr = 0x00;
-            // Large buffers go in 60-byte chunks. When fewer than about 15 bytes remain, the code
-            // switches to 8-byte chunks, sends one 9-byte request and stops.
+            // Large buffers go in 60-byte chunks. When fewer than 60 bytes remain, the last chunk
+            // carries just those, and the write stops after it.
             sizeCommand = 60;                                                          //60 + 1
 
             while (totalWriteBytes < bytesToWrite)
             {
                 for (int i = initialWrite; (i < (initialWrite + bufferWrite.Length)); i += sizeCommand)      //сколько кругов в буфере
                 {
-                    if (totalWriteBytes > (bytesToWrite - 15))
+                    if (totalWriteBytes > (bytesToWrite - sizeCommand))
                     {
-                       sizeCommand = 8;
+                       sizeCommand = Convert.ToByte(bytesToWrite - totalWriteBytes);
                     }
                     for (int k = 1; k < (sizeCommand + 1); k++) //выделить из буфера данные без заголовка
                     {
@@ -256,16 +256,16 @@ class CP2112_USB : InterfaceConnection
 
                         dataBuffer[k] = bufferWrite[j++];       //чтение с Tx
                     }
-                    if (totalWriteBytes < (bytesToWrite - 15))
+                    if (totalWriteBytes + sizeCommand < bytesToWrite)
                     {
                         CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, (byte)(sizeCommand + 1));
                     }
                     else
                     {                       
-                        CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, 9);
-                        // Forcing the total to 128 ends the outer while loop after the final short
-                        // request. That holds only while buffers are at most 128 bytes.
-                        totalWriteBytes = 128;
+                        CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, (byte)(sizeCommand + 1));
+                        // Setting the total to the buffer length ends the outer while loop after
+                        // the last chunk.
+                        totalWriteBytes = bytesToWrite;
                         break;
                     }
                     System.Threading.Thread.Sleep(delay);

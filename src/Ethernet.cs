@@ -41,8 +41,8 @@ class Ethernet : InterfaceConnection
     }
 
     /// <summary>
-    /// Called by the capture loop for each packet passing the "ip and udp" filter. A match needs
-    /// source port 1901 and the sender MAC equal to the configured one. Other replies are ignored.
+    /// Called by the capture loop for each packet passing the "ip and udp and src port 1901"
+    /// filter. A match needs the sender MAC equal to the configured one. Other replies are ignored.
     /// </summary>
     public static void PacketHandler(Packet packet)
     {
@@ -118,9 +118,10 @@ class Ethernet : InterfaceConnection
         IPHostEntry ipHostEntry = Dns.GetHostEntry(strHostName);
         IPAddress[] address = ipHostEntry.AddressList;
 
+        // The probe's IPv4 header needs this PC's own IPv4 address.
         foreach (IPAddress ip in address)
         {
-            if (!ip.IsIPv6LinkLocal)
+            if (ip.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(ip))
             {
                 return ip;
             }
@@ -173,23 +174,23 @@ class Ethernet : InterfaceConnection
                 // Строим пакет и отсылаем его
                 communicator.SendPacket(BuildUdpPacket());
 
-                using (BerkeleyPacketFilter filter = communicator.CreateFilter("ip and udp"))
+                using (BerkeleyPacketFilter filter = communicator.CreateFilter("ip and udp and src port 1901"))
                 {
                     //  Установка фильтра
                     communicator.SetFilter(filter);
                 }
-                // Handles at most 5 packets that pass the filter, then returns. Unrelated UDP
-                // broadcasts count toward the 5, so the device reply can be missed on a busy
-                // network.
+                // Handles at most 5 packets that pass the filter, then returns. Only replies from
+                // port 1901 pass, so other UDP traffic on the network does not count toward the 5.
                 communicator.ReceivePackets(5, PacketHandler);
             }
-            // Success is reported from PacketHandler. Only failure is reported here, unless an
-            // exception was thrown, which is swallowed without a message.
+            // Success is reported from PacketHandler. Only failure is reported here, or by the
+            // catch when an exception was thrown.
             if (status != true)
                 message.Error("Устройств в сети не найдено!");
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            message.Error(ex.Message);
         }
     }
     /// <summary>
@@ -255,16 +256,15 @@ class Ethernet : InterfaceConnection
             stream.Write(commandRead, 0, commandRead.Length);
             System.Threading.Thread.Sleep(20);
 
-            // flag starts at 1 and has the status byte added, so a status of 1 gives 2, which is
-            // treated as failure. ReadByte returns -1 at end of stream, and Convert.ToByte then
-            // throws, which lands in the catch.
+            // flag starts at 1 and has the status byte added, so only a status of 0 leaves it at
+            // 1; any other status, 255 among them, is a failure. ReadByte returns -1 at end of
+            // stream, and Convert.ToByte then throws, which lands in the catch.
             flag += Convert.ToByte(stream.ReadByte());
-            if (flag != 2)
+            if (flag == 1)
             {
                 message.Success("Данные успешно прочитаны");
-                // A single Read may return fewer bytes than the device sent; the remainder of
-                // answer is left as zeros.
-                stream.Read(answer, 0, answer.Length);
+                // The bytes may come in more than one segment.
+                for (int got = 0, n = 1; got <= countRead && n > 0; got += n) n = stream.Read(answer, got, countRead + 1 - got);
             }
             else message.Error("Неудачная попытка чтения " + (Convert.ToInt32(countRead) + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
         }

@@ -26,18 +26,20 @@ class GSM : InterfaceConnection
         status = false;
 
         client = new TcpClient();
-        // BeginConnect is given at most 1 second. On timeout the pending attempt is not cancelled
-        // and status stays false.
+        // BeginConnect is given at most 1 second. On timeout or failure the client is closed,
+        // which cancels a pending attempt, and status stays false.
         IAsyncResult ar = client.BeginConnect(IPAddress, 3000, null, null);
 
         // A refused connection also completes the wait handle, so the client is asked whether it
         // is connected.
         if (!ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1), false))
         {
+            client.Close();
             message.Error("Время ожидания поключения к устройству истекло");
         }
         else if (!client.Connected)
         {
+            client.Close();
             message.Error("Не удалось подключиться к устройству GSM(IP: " + IPAddress + ")");
         }
         else
@@ -99,13 +101,15 @@ class GSM : InterfaceConnection
             stream.Write(commandRead, 0, commandRead.Length);
             System.Threading.Thread.Sleep(20);
 
-            // A status of 1 makes flag 2, which means failure. An end of stream (-1) makes
-            // Convert.ToByte throw and is reported by the catch.
+            // Only a status of 0 leaves flag at 1; any other status, 255 among them, means
+            // failure. An end of stream (-1) makes Convert.ToByte throw and is reported by the
+            // catch.
             flag += Convert.ToByte(stream.ReadByte());
-            if (flag != 2)
+            if (flag == 1)
             {
                 message.Success("Данные успешно прочитаны");
-                stream.Read(answer, 0, answer.Length);
+                // The bytes may come in more than one segment.
+                for (int got = 0, n = 1; got <= countRead && n > 0; got += n) n = stream.Read(answer, got, countRead + 1 - got);
             }
             else message.Error("Неудачная попытка чтения " + (Convert.ToInt32(countRead) + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
         }

@@ -47,13 +47,17 @@ namespace UniversalProgram
                         foreach (string s2 in rk4.GetSubKeyNames())
                         {
                             RegistryKey rk5 = rk4.OpenSubKey(s2);
-                            // Any matching instance without "Device Parameters" gives a null key
-                            // and throws here.
+                            // A matching instance without "Device Parameters" gives a null key and
+                            // is skipped.
                             RegistryKey rk6 = rk5.OpenSubKey("Device Parameters");
-                            comports.Add((string)rk6.GetValue("PortName"));
+                            if (rk6 != null) comports.Add((string)rk6.GetValue("PortName"));
+                            rk6?.Close();
+                            rk5.Close();
                         }
+                        rk4.Close();
                     }
                 }
+                rk3.Close();
             }
             rk1.Close();
             rk2.Close();
@@ -147,11 +151,11 @@ namespace UniversalProgram
                     _serialPort.Write(bufferWriteCOM, 0, bufferWriteCOM.Length);
                     // Gives the adapter 100 ms to answer before the status byte is read.
                     Thread.Sleep(100);
-                    // k starts at 1, so a status byte of 1 makes k equal 2, which is treated as a
-                    // failed read.
+                    // k starts at 1, so only a status byte of 0 leaves k at 1; any other status,
+                    // 255 among them, is a failed read.
                     k += Convert.ToByte(_serialPort.ReadByte());
                     
-                    if (k != 2)
+                    if (k == 1)
                     {
                         message.Success("Данные успешно прочитаны");
                         // Reads whatever has arrived, up to 256 bytes, without checking the count.

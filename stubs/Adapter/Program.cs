@@ -1,6 +1,6 @@
 // Stand-in for the adapter board, with a module behind it (ModuleMemory), that COM.cs, Ethernet.cs
 // and GSM.cs talk to. It speaks their 13-byte frames: read 0x88 (slave [2], start [3], count-1 [4]),
-// answered by status 0 and the bytes (status 1: no slave answered); write 0x99 with the data from
+// answered by status 0 and the bytes (status 255: no slave answered); write 0x99 with the data from
 // [5], answered by a status byte. It listens on TCP 23 (Ethernet) and TCP 3000 (GSM), answers the
 // discovery probe on UDP 1901 from port 1901, and serves the serial link on a pty, where a write
 // carries all its data after the 5-byte header and gets no answer. At start it registers the
@@ -39,11 +39,11 @@ static class Program
         new Thread(work) { IsBackground = true }.Start();
     }
 
-    /// <summary>The answer to a read frame: status 0 and the bytes, or status 1 alone.</summary>
+    /// <summary>The answer to a read frame: status 0 and the bytes, or status 255 alone.</summary>
     static byte[] Read(byte[] frame)
     {
         byte[] data = module.Read(frame[2], frame[3], frame[4] + 1);
-        if (data == null) return new byte[] { 1 };
+        if (data == null) return new byte[] { 255 };
         byte[] answer = new byte[data.Length + 1];
         data.CopyTo(answer, 1);
         return answer;
@@ -70,7 +70,7 @@ static class Program
             {
                 byte[] answer;
                 if (frame[0] == 0x88) answer = Read(frame);
-                else if (frame[0] == 0x99) answer = new byte[] { (byte)(module.Write(frame[2], frame[3], frame, 5, Math.Min(frame[4] + 1, 8)) ? 0 : 1) };
+                else if (frame[0] == 0x99) answer = new byte[] { (byte)(module.Write(frame[2], frame[3], frame, 5, Math.Min(frame[4] + 1, 8)) ? 0 : 255) };
                 else continue;
                 stream.Write(answer, 0, answer.Length);
             }

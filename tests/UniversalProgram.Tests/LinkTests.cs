@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,7 +44,13 @@ public class LinkTests
         byte[] first = Module.Sfp(), second = Module.Upper();
         using (var ui = new Ui())
         {
+            // Other UDP traffic on the network while the link is found.
+            bool connecting = true;
+            var traffic = new Thread(() => { using (var udp = new UdpClient()) while (connecting) { for (int i = 0; i < 10; i++) udp.Send(new byte[8], 8, Setting("IP"), 9); Thread.Sleep(1); } });
+            traffic.Start();
             Choose(ui, link, Setting("VID"), Setting("PID"), Setting("MAC"), Setting("IP"));
+            connecting = false;
+            traffic.Join();
             Assert.Contains(connected, ui.Log);
             Load(ui, first);
             ui.Transfer("write_button", "A0", "00", "2F");
@@ -53,6 +62,11 @@ public class LinkTests
             byte[] expected = first.Take(0x30).ToArray();
             Array.Copy(second, 0x0C, expected, 0x0C, 31);
             Assert.Equal(expected.Select(b => b.ToString("X2")), Enumerable.Range(0, 0x30).Select(ui.Hex));
+            // No module answers at 50: the adapter answers the failure status 255.
+            int reads = Regex.Matches(ui.Log, "Данные успешно прочитаны").Count;
+            ui.Transfer("read_button", "50", "00", "0F");
+            Assert.Contains("Неудачная попытка чтения 16 байт из адресса 50", ui.Log);
+            Assert.Equal(reads, Regex.Matches(ui.Log, "Данные успешно прочитаны").Count);
             ui.Click("disconnect_button");
             Assert.Contains(closed, ui.Log);
         }
