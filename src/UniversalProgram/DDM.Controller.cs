@@ -172,10 +172,9 @@ namespace UniversalProgram
                // entries.
                byte[] DDM_DataBase = new byte[Property_SFF.Length + Property_SFF.Length];
                Property_SFF.CopyTo(DDM_DataBase, 0);                                                                  // добавляем в новый массив старые параметры - ниже дополняем его 
-               // The second copy starts one position early, so it overwrites the last byte of the
-               // first. With a 256-byte read, entries 0 to 254 are device bytes 0 to 254, entry
-               // 255 is device byte 0, and entries 256 to 510 are device bytes 1 to 255.
-               Property_SFF.CopyTo(DDM_DataBase, Property_SFF.Length - 1);
+               // The second copy follows the first, so each entry below 256 is the device byte at
+               // that offset.
+               Property_SFF.CopyTo(DDM_DataBase, Property_SFF.Length);
 
 //H Alarm
              AW_grid.Rows[0].Cells[2].Value = Function.TwoByte_HexStr(DDM_DataBase[Temp_HA[0]], DDM_DataBase[Temp_HA[1]]);
@@ -588,6 +587,8 @@ namespace UniversalProgram
         /// </summary>
         public void AW_grid_EditingControlShowing(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
         {
+            // The grid reuses its editing control, so the filter is detached first to be attached once.
+            e.Control.KeyPress -= Cell_KeyPress;
             e.Control.KeyPress += new KeyPressEventHandler(Cell_KeyPress);
         }
 

@@ -148,6 +148,7 @@ namespace UniversalProgram
                                 numeric_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                                 char_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                             }
+                            j = 1; // the rows after the first start at the first data column
                         }
                         else
                         {
@@ -218,8 +219,8 @@ namespace UniversalProgram
             catch (Exception) { }
             while (str.Contains("  ")) str = str.Substring(0, str.LastIndexOf(" "));
             // Every byte was appended with a trailing ":", and this drops the final one. For
-            // example, cells 00 and 1A give "00:1A".
-            return str.Substring(0, str.Length-1);
+            // example, cells 00 and 1A give "00:1A"; empty cells give "".
+            return str.TrimEnd(':');
         }
 
         public string GetSlaInfoIp(int[] addr, int[] color)
@@ -273,8 +274,8 @@ namespace UniversalProgram
             }
             catch (Exception) { }
             while (str.Contains("  ")) str = str.Substring(0, str.LastIndexOf(" "));
-            // Drops the "." appended after the last octet.
-            return str.Substring(0, str.Length - 1);
+            // Drops the "." appended after the last octet; empty cells give "".
+            return str.TrimEnd('.');
         }
 
         //Вывод информации о трансивере
@@ -415,7 +416,7 @@ namespace UniversalProgram
             else return false;
         }
         /// <summary>
-        /// Reads whole rows from row start/16 up to, but not including, row stop/16 into a 255-byte
+        /// Reads whole rows from row start/16 up to, but not including, row stop/16 into a 256-byte
         /// array indexed by absolute address: the first byte read lands at index start, so start
         /// should be a multiple of 16. For start 0 and stop 128, rows 0 to 7 fill indices 0 to 127.
         /// Anything not read stays 0, and an exception stops the copy silently, returning what was
@@ -423,7 +424,7 @@ namespace UniversalProgram
         /// </summary>
         public Byte[] MassNumericGrid(int start, int stop)
         {
-            Byte[] Mass = new Byte[255];
+            Byte[] Mass = new Byte[256];
             try
             {
                 int m = start;
@@ -443,9 +444,9 @@ namespace UniversalProgram
         {
 
             int[] addr = { Exetension.str_byte_2_int(start), Exetension.str_byte_2_int(stop) };                               //получаем диапазон чтения/записи
-            // The result is sized to the inclusive range, so start 0 and stop 127 give 128 bytes.
-            // Bytes that were not read stay 0.
-            byte[] Mass = new Byte[addr[1] - addr[0] + 1];
+            // The result is sized to the inclusive range, so start 0 and stop 127 give 128 bytes; a
+            // reversed range gives none.
+            byte[] Mass = new Byte[Math.Max(addr[1] - addr[0] + 1, 0)];
             List<Byte> Mass_temp = new List<byte>(); 
             try
             {
@@ -488,8 +489,8 @@ namespace UniversalProgram
                             r++;
                         }
                     }
-                    // Copying happens only after the whole range has been read, so a cell that
-                    // fails to parse leaves the returned array all zeros.
+                    // Copying happens only after the whole range has been read; a cell that fails
+                    // to parse shows an error and returns no bytes.
                     for (int k = 0; k < Mass_temp.Count; ++k)
                     {
                         Mass[k] = (Mass_temp[k]);
@@ -497,7 +498,11 @@ namespace UniversalProgram
                 }
                 else MessageBox.Show("Check read/write interval","Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                MessageBox.Show("Check table values", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Mass = new Byte[0];
+            }
             return Mass;
         }
         
@@ -590,6 +595,7 @@ namespace UniversalProgram
                                     char_grid.Rows[i1].Cells[x].Value = char_mass[m].ToString();
                                     m++;
                                 }
+                                j = 1; // the rows after the first start at the first data column
                             }
                             else
                             {
@@ -654,26 +660,18 @@ namespace UniversalProgram
                                 {
                                     for (int x = j; x <= 16; ++x)
                                     {
-                                        if (m % 3 != 0)
-                                        {
-                                            numeric_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
-                                            char_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
-                                            m += 3;
-                                        }
-                                        m++;
+                                        numeric_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
+                                        char_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
+                                        m += 3;
                                     }
                                 }
                                 else
                                 {
                                     for (int x = 1; x <= j_max; ++x)
                                     {
-                                        if (m % 3 != 0)
-                                        {
-                                            numeric_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
-                                            char_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
-                                            m += 3;
-                                        }
-                                        m++;
+                                        numeric_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
+                                        char_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
+                                        m += 3;
                                     }
                                 }
                                 r++;
@@ -695,11 +693,11 @@ namespace UniversalProgram
                 if (addr[1] > addr[0])
                 {
                     var str = ComIpBox.Text.ToUpper();
-                    // The box stays red unless the dot-count check below passes.
+                    // The box stays red unless the dot count and every octet (0 to 255) pass.
                     ComIpBox.ForeColor = Color.Red;
                     int count = ComIpBox.Text.Count(x => x == '.');
                     //Обработать последний байт 
-                    if (count == 3 && str[str.Length - 1] != '.')
+                    if (count == 3 && str[str.Length - 1] != '.' && str.Split('.').All(x => byte.TryParse(x, out _)))
                     {
                         ComIpBox.ForeColor = Color.Black;
                         int j = addr[0] % 16 + 1;                //столбец
@@ -732,34 +730,26 @@ namespace UniversalProgram
                                 {
                                     for (int x = j; x <= 16; ++x)
                                     {
-                                        if (m %3 != 0)
-                                        {
-                                            string sumStr;
-                                            if (str.IndexOf(".", m) != -1) sumStr = str.Substring(m, n - m);
-                                            else sumStr = str.Substring(m, str.Length - m);
-                                            numeric_grid.Rows[i1].Cells[x].Value = Convert.ToByte(sumStr).ToString("X").PadLeft(2, '0');
-                                            char_grid.Rows[i1].Cells[x].Value = Function.byte_2_Char(Convert.ToByte(sumStr));
-                                            m = n + 1;
-                                            n = str.IndexOf(".", m);
-                                        }
-                                        m++;
+                                        string sumStr;
+                                        if (str.IndexOf(".", m) != -1) sumStr = str.Substring(m, n - m);
+                                        else sumStr = str.Substring(m, str.Length - m);
+                                        numeric_grid.Rows[i1].Cells[x].Value = Convert.ToByte(sumStr).ToString("X").PadLeft(2, '0');
+                                        char_grid.Rows[i1].Cells[x].Value = Function.byte_2_Char(Convert.ToByte(sumStr));
+                                        m = n + 1;
+                                        n = str.IndexOf(".", m);
                                     }
                                 }
                                 else
                                 {
                                     for (int x = 1; x <= j_max; ++x)
                                     {
-                                        if (m % 3 != 0)
-                                        {
-                                            string sumStr;
-                                            if (str.IndexOf(".", m) != -1 ) sumStr = str.Substring(m, n - m);
-                                            else sumStr = str.Substring(m, str.Length - m);
-                                            numeric_grid.Rows[i1].Cells[x].Value = Convert.ToByte(sumStr).ToString("X").PadLeft(2, '0');
-                                            char_grid.Rows[i1].Cells[x].Value = Function.byte_2_Char(Convert.ToByte(sumStr));
-                                            m = n + 1;
-                                            n = str.IndexOf(".", m);
-                                        }
-                                        m++;
+                                        string sumStr;
+                                        if (str.IndexOf(".", m) != -1 ) sumStr = str.Substring(m, n - m);
+                                        else sumStr = str.Substring(m, str.Length - m);
+                                        numeric_grid.Rows[i1].Cells[x].Value = Convert.ToByte(sumStr).ToString("X").PadLeft(2, '0');
+                                        char_grid.Rows[i1].Cells[x].Value = Function.byte_2_Char(Convert.ToByte(sumStr));
+                                        m = n + 1;
+                                        n = str.IndexOf(".", m);
                                     }
                                 }
                                 r++;

@@ -187,7 +187,9 @@ namespace UniversalProgram
 
         private void SaveFile(string fileName)
         {
-            File.WriteAllBytes(fileName, dataGrid.DataGrid_Save("00", "FF"));
+            byte[] data = dataGrid.DataGrid_Save("00", "FF");
+            if (data.Length == 0) return;
+            File.WriteAllBytes(fileName, data);
             message.Info("Таблица сохранена в файл " + fileName);
         }
         #endregion
@@ -230,8 +232,6 @@ namespace UniversalProgram
                                          sla.getMacGateway, sla.getMacSla, sla.GetIpSla, sla.GetIpServerSla, sla.GetIpGateway);
                 }
             }
-            // An SLA field over empty cells has no text to show.
-            catch (ArgumentOutOfRangeException) { }
             finally
             {
                 showing = false;

@@ -29,8 +29,9 @@ namespace UniversalProgram
             }
             else
             {
-                // The color is set on the current selection before appending, so it applies to the
-                // new text.
+                // The caret goes to the end first, so the color applies to the new text and not to
+                // what the user has selected.
+                control.Select(control.TextLength, 0);
                 control.SelectionColor = color;
                 control.AppendText(text);
             }

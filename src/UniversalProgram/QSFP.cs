@@ -111,10 +111,7 @@ namespace UniversalProgram
             int[] TxPwrAlarmWarnin_ch1 = { 0x0D, 0x07, 0x04 };
             int[] TxPwrAlarmWarnin_ch2 = { 0x0D, 0x03, 0x00 };
             int[] TxPwrAlarmWarnin_ch3 = { 0x0E, 0x07, 0x04 };
-            /// <summary>
-            /// Bit pair 0x03, 0x04 breaks the pattern of the other channel 4 entries.
-            /// </summary>
-            int[] TxPwrAlarmWarnin_ch4 = { 0x0E, 0x03, 0x04 };
+            int[] TxPwrAlarmWarnin_ch4 = { 0x0E, 0x03, 0x00 };
 
             int[] RxPwrAlarmWarnin_ch1 = { 0x09, 0x07, 0x04 };
             int[] RxPwrAlarmWarnin_ch2 = { 0x09, 0x03, 0x00 };

@@ -135,7 +135,7 @@ namespace UniversalProgram
             readonly double[] lengthM = { 0x0F, 100 };
             readonly double[] length50umOM2 = { 0x10, 10 };
             readonly double[] length62umOM1 = { 0x11, 10 };
-            readonly double[] length50umOM4 = { 0x12, 1 };
+            readonly double[] length50umOM4 = { 0x12, 10 };
             readonly double[] length50umOM3 = { 0x13, 10 };
 
             /// <summary>

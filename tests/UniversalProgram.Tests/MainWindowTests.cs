@@ -50,6 +50,9 @@ public class MainWindowTests
             ui.ConnectCp2112();
             WriteImage(ui, image);
             Assert.Null(ui.Hex(0x14));
+            // The emptied table has nothing to write: the module keeps its bytes.
+            ui.Transfer("write_button", "A0", "00", "FF");
+            Assert.Single(ui.Dialogs);
             ui.Transfer("read_button", "A0", "00", "FF");
             Assert.Equal("4F", ui.Hex(0x14));
             Assert.Equal("O", ui.Char(0x14));
@@ -60,7 +63,7 @@ public class MainWindowTests
     }
 
     [Theory]
-    [InlineData(0, "OPTICS CORP ", "SFP-LR-1310 ", "SN0001 ", "26121400", "10", "10000", "80", "30", "50", "100", "1310", 0x3F, 0x5F)]
+    [InlineData(0, "OPTICS CORP ", "SFP-LR-1310 ", "SN0001 ", "26121400", "10", "10000", "80", "30", "500", "100", "1310", 0x3F, 0x5F)]
     [InlineData(1, "UPPER VENDOR ", "QX-ER-1550 ", "SN0002 ", "26121401", "40", "200", "5", "6", "7", null, "1550", 191, 223)]
     [InlineData(2, "UPPER VENDOR ", "QX-ER-1550 ", "SN0002 ", "26121401", "40", "200", "5", "6", "7", null, "1550", 0xBF, 0xDF)]
     public void Read_shows_the_identity_lengths_wavelength_and_checksums(int type, string vendor, string part, string serial, string date,
@@ -120,12 +123,16 @@ public class MainWindowTests
         using (var ui = new Ui())
         {
             ui.Get<ComboBox>("type_box").SelectedIndex = 3;
+            Assert.Equal(Color.FromArgb(0, 255, 255), ui.Get<TextBox>("ip_gateway").BackColor);
             ui.Call("LoadFile", Ui.TempFile(image));
             Assert.Equal("00:1A:2B:3C:4D:5E", Box(ui, "mac_gateway"));
             Assert.Equal("192.168.1.10", Box(ui, "ip_sla"));
             Assert.Equal("OPTICS CORP ", Box(ui, "vendor_name"));
             ui.Type("mac_sla", "02:00:00:00:00:7f");
             Assert.Equal("7F", ui.Hex(0x95));
+            ui.Type("ip_gateway", "10.0.0.300");
+            Assert.Equal(Color.Red, ui.Get<TextBox>("ip_gateway").ForeColor);
+            Assert.Equal("00", ui.Hex(0xC0));
             ui.Type("ip_gateway", "10.0.0.254");
             Assert.Equal(new[] { "0A", "00", "00", "FE" }, Enumerable.Range(0xC0, 4).Select(ui.Hex));
         }
@@ -181,7 +188,8 @@ public class MainWindowTests
         {
             ui.ConnectCp2112();
             ui.Transfer("read_button", "A0", "10", "0F");
-            Assert.Equal(new[] { "Error" }, ui.Dialogs);
+            ui.Transfer("write_button", "A0", "10", "0E");
+            Assert.Equal(new[] { "Error", "Error" }, ui.Dialogs);
             Assert.DoesNotContain("Данные успешно прочитаны", ui.Log);
         }
     }
