@@ -256,13 +256,9 @@ class CP2112_USB : InterfaceConnection
 
                         dataBuffer[k] = bufferWrite[j++];       //чтение с Tx
                     }
-                    if (totalWriteBytes + sizeCommand < bytesToWrite)
-                    {
-                        CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, (byte)(sizeCommand + 1));
-                    }
-                    else
+                    CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, (byte)(sizeCommand + 1));
+                    if (totalWriteBytes + sizeCommand >= bytesToWrite)
                     {                       
-                        CP2112_DLL.HidSmbus_WriteRequest(connectedDevice, slaveAddr, dataBuffer, (byte)(sizeCommand + 1));
                         // Setting the total to the buffer length ends the outer while loop after
                         // the last chunk.
                         totalWriteBytes = bytesToWrite;
