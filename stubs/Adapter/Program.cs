@@ -103,13 +103,16 @@ static class Program
 
     static void ServeSerial(string pty)
     {
-        using (FileStream port = new FileStream(pty, FileMode.Open, FileAccess.ReadWrite))
+        // One stream to read and one to write: a FileStream's buffer is not safe to share between
+        // the reading thread and the answers.
+        using (FileStream input = new FileStream(pty, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+        using (FileStream port = new FileStream(pty, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
         {
             BlockingCollection<byte> received = new BlockingCollection<byte>();
             Start(() =>
             {
                 byte[] chunk = new byte[4096];
-                for (int n; (n = port.Read(chunk, 0, chunk.Length)) > 0; )
+                for (int n; (n = input.Read(chunk, 0, chunk.Length)) > 0; )
                     for (int i = 0; i < n; i++) received.Add(chunk[i]);
             });
             byte b;
