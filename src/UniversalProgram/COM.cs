@@ -162,7 +162,7 @@ namespace UniversalProgram
                         _serialPort.Read(bufferRead, 0, bufferRead.Length);
                     }
                     else
-                        message.Error("Неудачная попытка чтения " + Convert.ToInt32(countRead + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
+                        message.Error("Неудачная попытка чтения " + (countRead + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
 
                 }
 
@@ -179,13 +179,7 @@ namespace UniversalProgram
             // Write frame: opcode 0x99, then slave address, start register, count at bytes 2 to 4,
             // then the whole bufferWrite.
             byte[] bufferWriteCOM = new Byte[bufferWrite.Length + 5];
-            byte[] bufferWriteTemp = new Byte[countWrite + 1];
-            int mod = bufferWrite.Length % (countWrite + 1);
-            int div = bufferWrite.Length / (countWrite + 1);
             int n = 0;
-            byte initialWrite_ = initialWrite;
-            int temp = 0;
-            byte k = 1;
             _serialPort.ReadTimeout = 100;
             // Pause after sending comes from the form setting, giving the module time to store the
             // bytes.
@@ -198,9 +192,7 @@ namespace UniversalProgram
                 bufferWriteCOM[0] = 0x99;
                 bufferWriteCOM[2] = slaveAddr;
                 bufferWriteCOM[4] = countWrite;
-                bufferWriteCOM[3] = initialWrite_;
-
-                temp = 0;
+                bufferWriteCOM[3] = initialWrite;
 
                 for (int i = 5; i < bufferWriteCOM.Length; i++)
                 {
