@@ -266,11 +266,11 @@ class Ethernet : InterfaceConnection
                 // The bytes may come in more than one segment.
                 for (int got = 0, n = 1; got <= countRead && n > 0; got += n) n = stream.Read(answer, got, countRead + 1 - got);
             }
-            else message.Error("Неудачная попытка чтения " + (Convert.ToInt32(countRead) + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
+            else message.Error("Неудачная попытка чтения " + (countRead + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
         }
         catch(Exception)
         {
-            message.Error("Неудачная попытка чтения " + (Convert.ToInt32(countRead) + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
+            message.Error("Неудачная попытка чтения " + (countRead + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
         }
         return answer;
     }
@@ -284,7 +284,6 @@ class Ethernet : InterfaceConnection
         try
         {
             byte[] commandWrite = new byte[13];
-                    byte[] dataBuffer = new byte[countWrite + 1];
                     // Example: 20 bytes with countWrite 7 gives countCircle 2 full 8-byte frames
                     // and countItake 4 bytes left for a final short frame.
                     int countItake = bufferWrite.Length % (countWrite + 1); // остаток
@@ -340,7 +339,7 @@ class Ethernet : InterfaceConnection
                                     // byte, so Convert.ToByte throws, the catch swallows it and
                                     // initialAddr stays unchanged.
                                     if (countWrite != 255)
-                                        initialAddr = Convert.ToByte((Convert.ToInt32(initialAddr) + Convert.ToInt32(countWrite) + 1));
+                                        initialAddr = Convert.ToByte(initialAddr + countWrite + 1);
                                 }
                                 catch (Exception)
                                 { }
@@ -385,7 +384,7 @@ class Ethernet : InterfaceConnection
                                     try
                                     {
                                         if (countWrite != 255)
-                                            initialAddr = Convert.ToByte((Convert.ToInt32(initialAddr) + Convert.ToInt32(countWrite) + 1));
+                                            initialAddr = Convert.ToByte(initialAddr + countWrite + 1);
                                     }
                                     catch (Exception)
                                     { }

@@ -3,7 +3,7 @@ using System.Net.Sockets;
 using UniversalProgram;
 
 /// <summary>
-/// Connects over TCP port 3000 to a fixed IP, used for the cellular modem link. It uses the same
+/// Connects over TCP port 3000 to the IP given, used for the cellular modem link. It uses the same
 /// 13-byte frame protocol as Ethernet, with longer timeouts and delays. State is static and shared
 /// by all instances.
 /// </summary>
@@ -111,11 +111,11 @@ class GSM : InterfaceConnection
                 // The bytes may come in more than one segment.
                 for (int got = 0, n = 1; got <= countRead && n > 0; got += n) n = stream.Read(answer, got, countRead + 1 - got);
             }
-            else message.Error("Неудачная попытка чтения " + (Convert.ToInt32(countRead) + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
+            else message.Error("Неудачная попытка чтения " + (countRead + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
         }
         catch(Exception)
         {
-            message.Error("Неудачная попытка чтения " + (Convert.ToInt32(countRead) + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
+            message.Error("Неудачная попытка чтения " + (countRead + 1).ToString() + " байт из адресса " + slaveAddr.ToString("X"));
         }
         return answer;
     }
@@ -129,7 +129,6 @@ class GSM : InterfaceConnection
         try
         {
             byte[] commandWrite = new byte[13];
-            byte[] dataBuffer = new byte[countWrite + 1];
             int countItake = bufferWrite.Length % (countWrite + 1); // остаток
             int countCircle = (bufferWrite.Length / (countWrite + 1));
             int bufferCount = 0; // сколько байт размер входящего TX_buffer
@@ -177,7 +176,7 @@ class GSM : InterfaceConnection
                             // With countWrite 255 the address is left unchanged. Any sum above 255
                             // makes Convert.ToByte throw, and the catch keeps the old address.
                             if (countWrite != 255)
-                                initialAddr = Convert.ToByte((Convert.ToInt32(initialAddr) + Convert.ToInt32(countWrite) + 1));
+                                initialAddr = Convert.ToByte(initialAddr + countWrite + 1);
                         }
                         catch (Exception)
                         { }
@@ -230,7 +229,7 @@ class GSM : InterfaceConnection
                             try
                             {
                                 if (countWrite != 255)
-                                    initialAddr = Convert.ToByte((Convert.ToInt32(initialAddr) + Convert.ToInt32(countWrite) + 1));
+                                    initialAddr = Convert.ToByte(initialAddr + countWrite + 1);
                             }
                             catch (Exception)
                             { }
