@@ -18,8 +18,6 @@ class CP2112_USB : InterfaceConnection
     private int? vid = null;
     private int? pid = null;
 
-    private int timedelay = Form1.timedelay;
-
     public CP2112_USB(Message message)
     {
         this.message = message;
@@ -62,7 +60,6 @@ class CP2112_USB : InterfaceConnection
     public override List<string> Find_board_CP2112()
     {
         List<string> MasterDevice = new List<string>();
-        MasterDevice.Clear();
         int vidCP2112 = 0x00;
         int pidCP2112 = 0x00;
 
@@ -81,19 +78,19 @@ class CP2112_USB : InterfaceConnection
             {
                 CP2112_DLL.HidSmbus_GetString((uint)index, 0, 0, bldr, 4);
 
-                string serialString_1 = bldr.ToString();
+                string serialString = bldr.ToString();
 
-                if (serialString_1.Length >= 8)            //если серийник не пустой
+                if (serialString.Length >= 8)            //если серийник не пустой
                 {
                     try
                     {
-                        CP2112_DLL.HidSmbus_GetString((uint)index, (ushort)0x00, (ushort)0x00, vidString, (ushort)0x01);
+                        CP2112_DLL.HidSmbus_GetString((uint)index, 0, 0, vidString, 1);
                         vidCP2112 = int.Parse(vidString.ToString(), System.Globalization.NumberStyles.HexNumber);
                         // Each valid board overwrites vid and pid, so a later open uses the last
                         // board listed.
                         vid = vidCP2112;
 
-                        CP2112_DLL.HidSmbus_GetString((uint)index, (ushort)0x00, (ushort)0x00, pidString, (ushort)0x02);
+                        CP2112_DLL.HidSmbus_GetString((uint)index, 0, 0, pidString, 2);
                         pidCP2112 = int.Parse(pidString.ToString(), System.Globalization.NumberStyles.HexNumber);
                         pid = pidCP2112;
 
@@ -140,14 +137,14 @@ class CP2112_USB : InterfaceConnection
         
         // Sends the 1-byte start register, then reads rB bytes. The sleeps let the bridge finish
         // the transfer before ForceReadResponse and polling.
-        result = CP2112_DLL.HidSmbus_AddressReadRequest(connectedDevice, slaveAddr, (ushort)rB, 1, buffer);
+        result = CP2112_DLL.HidSmbus_AddressReadRequest(connectedDevice, slaveAddr, rB, 1, buffer);
         System.Threading.Thread.Sleep(100);
         result = CP2112_DLL.HidSmbus_ForceReadResponse(connectedDevice, rB);
         System.Threading.Thread.Sleep(100);
 
         //читать считанный буфер данных
         int readBytes = 0;
-        while (readBytes < (int)rB)
+        while (readBytes < rB)
         {
             byte bytesRead = 0;
             result = CP2112_DLL.HidSmbus_GetReadResponse(this.connectedDevice, ref status, dataBuffer, 61, ref bytesRead);
@@ -180,7 +177,7 @@ class CP2112_USB : InterfaceConnection
     public override void writeFromInterface(byte slaveAddr, byte initialWrite, byte countWrite, byte[] bufferWrite)
     {
         int delay = Form1.timedelay; //время задержки передачи <120
-        byte sizeCommand = Convert.ToByte(Convert.ToInt32(countWrite) + 1);//размер команды
+        byte sizeCommand = Convert.ToByte(countWrite + 1);//размер команды
 
         // Buffers under 61 bytes go as one write: the start register plus the data, at most 61
         // bytes, which fits one bridge request.
