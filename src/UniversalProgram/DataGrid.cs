@@ -117,8 +117,6 @@ namespace UniversalProgram
             // Reads the characters in the inclusive address range and colours those cells in both
             // grids with the given RGB. An empty cell throws, which ends the read early with the
             // text gathered so far.
-            DataGridView char_grid_local = char_grid;
-            DataGridView numeric_grid_local = numeric_grid;
             string str = "";
             try
             {
@@ -133,9 +131,9 @@ namespace UniversalProgram
                     {
                         for (; j <= j_max; ++j)
                         {
-                            str += char_grid_local.Rows[i1].Cells[j].Value.ToString();
-                            numeric_grid_local[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                            char_grid_local[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                            str += char_grid.Rows[i1].Cells[j].Value.ToString();
+                            numeric_grid[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                            char_grid[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                         }
                     }
                     if (i != i_max)
@@ -144,9 +142,9 @@ namespace UniversalProgram
                         {
                             for (int J = j; J <= 16; ++J)
                             {
-                                str += char_grid_local.Rows[i1].Cells[J].Value.ToString();
-                                numeric_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                                char_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                str += char_grid.Rows[i1].Cells[J].Value.ToString();
+                                numeric_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                char_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                             }
                             j = 1; // the rows after the first start at the first data column
                         }
@@ -154,9 +152,9 @@ namespace UniversalProgram
                         {
                             for (int J = 1; J <= j_max; ++J)
                             {
-                                str += char_grid_local.Rows[i1].Cells[J].Value.ToString();
-                                numeric_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                                char_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                str += char_grid.Rows[i1].Cells[J].Value.ToString();
+                                numeric_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                char_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                             }
                         }
                         r++;
@@ -171,8 +169,6 @@ namespace UniversalProgram
         //Получение ASCII SLA MAC ADDRESS хода из интервалов
         public string GetSlaInfoMac(int[] addr, int[] color)
         {
-            DataGridView char_grid_local = char_grid;
-            DataGridView numeric_grid_local = numeric_grid;
             string str = "";
             try
             {
@@ -187,9 +183,9 @@ namespace UniversalProgram
                     {
                         for (; j <= j_max; ++j)
                         {
-                            str = str + numeric_grid_local.Rows[i1].Cells[j].Value.ToString() + ":";
-                            numeric_grid_local[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                            char_grid_local[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                            str = str + numeric_grid.Rows[i1].Cells[j].Value.ToString() + ":";
+                            numeric_grid[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                            char_grid[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                         }
                     }
                     if (i != i_max)
@@ -198,18 +194,18 @@ namespace UniversalProgram
                         {
                             for (int J = j; J <= 16; ++J)
                             {
-                                str = str + numeric_grid_local.Rows[i1].Cells[J].Value.ToString() + ":";
-                                numeric_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                                char_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                str = str + numeric_grid.Rows[i1].Cells[J].Value.ToString() + ":";
+                                numeric_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                char_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                             }
                         }
                         else
                         {
                             for (int J = 1; J <= j_max; ++J)
                             {
-                                str = str + numeric_grid_local.Rows[i1].Cells[J].Value.ToString() + ":";
-                                numeric_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                                char_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                str = str + numeric_grid.Rows[i1].Cells[J].Value.ToString() + ":";
+                                numeric_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                char_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                             }
                         }
                         r++;
@@ -225,8 +221,6 @@ namespace UniversalProgram
 
         public string GetSlaInfoIp(int[] addr, int[] color)
         {
-            DataGridView char_grid_local = char_grid;
-            DataGridView numeric_grid_local = numeric_grid;
             string str = "";
             try
             {
@@ -243,9 +237,9 @@ namespace UniversalProgram
                         {
                             // The cell holds hex, but the IP is shown in decimal. Cell "C0" adds
                             // "192.", and the trailing dot is removed on return.
-                            str = str + Function.str_byte_2_int(numeric_grid_local.Rows[i1].Cells[j].Value.ToString()).ToString() + ".";
-                            numeric_grid_local[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                            char_grid_local[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                            str = str + Function.str_byte_2_int(numeric_grid.Rows[i1].Cells[j].Value.ToString()).ToString() + ".";
+                            numeric_grid[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                            char_grid[j, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                         }
                     }
                     if (i != i_max)
@@ -254,18 +248,18 @@ namespace UniversalProgram
                         {
                             for (int J = j; J <= 16; ++J)
                             {
-                                str = str + Function.str_byte_2_int(numeric_grid_local.Rows[i1].Cells[J].Value.ToString()).ToString() + ".";
-                                numeric_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                                char_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                str = str + Function.str_byte_2_int(numeric_grid.Rows[i1].Cells[J].Value.ToString()).ToString() + ".";
+                                numeric_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                char_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                             }
                         }
                         else
                         {
                             for (int J = 1; J <= j_max; ++J)
                             {
-                                str = str + Function.str_byte_2_int(numeric_grid_local.Rows[i1].Cells[J].Value.ToString()).ToString() + ".";
-                                numeric_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
-                                char_grid_local[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                str = str + Function.str_byte_2_int(numeric_grid.Rows[i1].Cells[J].Value.ToString()).ToString() + ".";
+                                numeric_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
+                                char_grid[J, i1].Style.BackColor = Color.FromArgb(color[0], color[1], color[2]);
                             }
                         }
                         r++;
@@ -508,8 +502,7 @@ namespace UniversalProgram
         
         public static void UpDownChange(object grid1, object grid2, Double[] addrLength, Object numUpDown)
         {
-            System.Windows.Forms.DataGridView local1_numeric_grid = (System.Windows.Forms.DataGridView)grid1;
-            System.Windows.Forms.DataGridView local1_char_grid = (System.Windows.Forms.DataGridView)grid2;
+            System.Windows.Forms.DataGridView numeric_grid = (System.Windows.Forms.DataGridView)grid1;
             System.Windows.Forms.NumericUpDown numericupdown = (System.Windows.Forms.NumericUpDown)numUpDown;
             // Setting Increment to the step makes each spinner click change the stored byte by
             // exactly one.
@@ -518,14 +511,13 @@ namespace UniversalProgram
             // value 1500 the byte is 15, written as "0F". Only the numeric grid is updated here,
             // and the char grid is left as it was.
             var valueDividebyStep = numericupdown.Value / Convert.ToInt16(addrLength[1]);
-            local1_numeric_grid.Rows[Convert.ToInt16(addrLength[0]) / 16].Cells[Convert.ToInt16(addrLength[0]) % 16 + 1].Value = Convert.ToInt32(valueDividebyStep).ToString("X").PadLeft(2, '0');
+            numeric_grid.Rows[Convert.ToInt16(addrLength[0]) / 16].Cells[Convert.ToInt16(addrLength[0]) % 16 + 1].Value = Convert.ToInt32(valueDividebyStep).ToString("X").PadLeft(2, '0');
         }
         public static void UpDownChangeWavelength(object grid1, object grid2, Double[] addrLength, Object numUpDown)
         {
             try
             {
-                System.Windows.Forms.DataGridView local1_numeric_grid = (System.Windows.Forms.DataGridView)grid1;
-                System.Windows.Forms.DataGridView local1_char_grid = (System.Windows.Forms.DataGridView)grid2;
+                System.Windows.Forms.DataGridView numeric_grid = (System.Windows.Forms.DataGridView)grid1;
                 System.Windows.Forms.NumericUpDown numericupdown = (System.Windows.Forms.NumericUpDown)numUpDown;
                 // This is the reverse of the wavelength display: the value is divided by the step
                 // in element [2] and kept as 16 bits. Convert.ToInt16 throws above 32767, and that
@@ -533,16 +525,14 @@ namespace UniversalProgram
                 int valueDividebyStep = Convert.ToInt16((double)numericupdown.Value * (1.0 / addrLength[2]));
                 // Four hex digits split into a high byte for address [0] and a low byte for
                 // address [1]. For example, 1310 gives "051E", so "05" and "1E" are written.
-                var ss = valueDividebyStep.ToString("X").PadLeft(4, '0');
-                local1_numeric_grid.Rows[Convert.ToInt16(addrLength[0]) / 16].Cells[Convert.ToInt16(addrLength[0]) % 16 + 1].Value = ss.Substring(0, 2);
-                local1_numeric_grid.Rows[Convert.ToInt16(addrLength[1]) / 16].Cells[Convert.ToInt16(addrLength[1]) % 16 + 1].Value = ss.Substring(2, 2);
+                var hex = valueDividebyStep.ToString("X").PadLeft(4, '0');
+                numeric_grid.Rows[Convert.ToInt16(addrLength[0]) / 16].Cells[Convert.ToInt16(addrLength[0]) % 16 + 1].Value = hex.Substring(0, 2);
+                numeric_grid.Rows[Convert.ToInt16(addrLength[1]) / 16].Cells[Convert.ToInt16(addrLength[1]) % 16 + 1].Value = hex.Substring(2, 2);
             }
             catch (Exception) { }
         }
         public static void VendorInfoChange(DataGridView numeric_grid, DataGridView char_grid, int[] addr, object tb)
         {
-            DataGridView numeric_grid_local = numeric_grid;
-            DataGridView char_grid_local = char_grid;
             
             var char_box = (System.Windows.Forms.TextBox)tb;
             try
@@ -616,23 +606,21 @@ namespace UniversalProgram
         }
         public static void SlaMacInfoChange(DataGridView numeric_grid, DataGridView char_grid, int[] addr, object tb)
         {
-            DataGridView numeric_grid_local = numeric_grid;
-            DataGridView char_grid_local = char_grid;
-            var vendor_box = (System.Windows.Forms.TextBox)tb;
+            var mac_box = (System.Windows.Forms.TextBox)tb;
             try
             {
                 if (addr[1] > addr[0])
                 {
-                    var str = vendor_box.Text.ToUpper();
+                    var str = mac_box.Text.ToUpper();
                     // The box is turned red first and set back to black only when the text has the
                     // full MAC length, so any invalid text stays marked.
-                    vendor_box.ForeColor = Color.Red;
+                    mac_box.ForeColor = Color.Red;
                     // Only the full "XX:XX:XX:XX:XX:XX" form (17 characters) is written. Until
                     // then, the text stays red and the grid is left untouched.
-                    if (vendor_box.Text.Length == 17)
+                    if (mac_box.Text.Length == 17)
 
                     {
-                        vendor_box.ForeColor = Color.Black;
+                        mac_box.ForeColor = Color.Black;
                         int j = addr[0] % 16 + 1;                //столбец
                         int i = addr[0] / 16;                    //ряд
                         int j_max = addr[1] % 16 + 1;            //столбец в который нужно вывести данные
@@ -648,8 +636,8 @@ namespace UniversalProgram
                                     // Every byte is two hex digits followed by a colon, so m moves
                                     // 3 characters per byte. The char grid gets the same hex text,
                                     // not a character.
-                                    numeric_grid.Rows[i1].Cells[j].Value = (str.Substring(m, 2)).ToString();
-                                    char_grid.Rows[i1].Cells[j].Value = (str.Substring(m, 2)).ToString();
+                                    numeric_grid.Rows[i1].Cells[j].Value = str.Substring(m, 2);
+                                    char_grid.Rows[i1].Cells[j].Value = str.Substring(m, 2);
                                     m += 3;
                                 }
 
@@ -660,8 +648,8 @@ namespace UniversalProgram
                                 {
                                     for (int x = j; x <= 16; ++x)
                                     {
-                                        numeric_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
-                                        char_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
+                                        numeric_grid.Rows[i1].Cells[x].Value = str.Substring(m, 2);
+                                        char_grid.Rows[i1].Cells[x].Value = str.Substring(m, 2);
                                         m += 3;
                                     }
                                 }
@@ -669,8 +657,8 @@ namespace UniversalProgram
                                 {
                                     for (int x = 1; x <= j_max; ++x)
                                     {
-                                        numeric_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
-                                        char_grid.Rows[i1].Cells[x].Value = (str.Substring(m, 2)).ToString();
+                                        numeric_grid.Rows[i1].Cells[x].Value = str.Substring(m, 2);
+                                        char_grid.Rows[i1].Cells[x].Value = str.Substring(m, 2);
                                         m += 3;
                                     }
                                 }
@@ -685,21 +673,19 @@ namespace UniversalProgram
         }
         public static void SlaIpInfoChange(DataGridView numeric_grid, DataGridView char_grid, int[] addr, object tb)
         {
-            DataGridView numeric_grid_local = numeric_grid;
-            DataGridView char_grid_local = char_grid;
-            var ComIpBox = (System.Windows.Forms.TextBox)tb;
+            var ip_box = (System.Windows.Forms.TextBox)tb;
             try
             {
                 if (addr[1] > addr[0])
                 {
-                    var str = ComIpBox.Text.ToUpper();
+                    var str = ip_box.Text.ToUpper();
                     // The box stays red unless the dot count and every octet (0 to 255) pass.
-                    ComIpBox.ForeColor = Color.Red;
-                    int count = ComIpBox.Text.Count(x => x == '.');
+                    ip_box.ForeColor = Color.Red;
+                    int count = ip_box.Text.Count(x => x == '.');
                     //Обработать последний байт 
                     if (count == 3 && str[str.Length - 1] != '.' && str.Split('.').All(x => byte.TryParse(x, out _)))
                     {
-                        ComIpBox.ForeColor = Color.Black;
+                        ip_box.ForeColor = Color.Black;
                         int j = addr[0] % 16 + 1;                //столбец
                         int i = addr[0] / 16;                    //ряд
                         int j_max = addr[1] % 16 + 1;            //столбец в который нужно вывести данные
