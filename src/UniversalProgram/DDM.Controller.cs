@@ -74,9 +74,8 @@ namespace UniversalProgram
         /// Fills AW_grid with the five threshold rows. Their order (temperature, voltage, bias, TX
         /// power, RX power) is the row index that ShowAWFromTable and AW_grid_CellEndEdit rely on.
         /// </summary>
-        private void Initialize_Grid(DataGridView numeric_grid)
+        private void Initialize_Grid(DataGridView grid)
         {
-            DataGridView grid = numeric_grid;
             grid.Rows.Clear();
             grid.Rows.Add(new[] { "Temperature (°С)" });
             grid.Rows.Add(new[] { "Voltage (Volt)" });
@@ -236,12 +235,12 @@ namespace UniversalProgram
         {
             // Each value takes two offsets, so the row count is half the total length. With a
             // length of 2 for every parameter, that is 5 rows.
-            int index1 = (Par_Temp + Par_Volt + Par_TxBias + Par_TxPwr + Par_RxPwr) / 2;   // счетчик для строк 
-            grid.Rows.Add(index1);                                                      // добавляем необходимое количество строк
+            int rowCount = (Par_Temp + Par_Volt + Par_TxBias + Par_TxPwr + Par_RxPwr) / 2;   // счетчик для строк 
+            grid.Rows.Add(rowCount);                                                    // добавляем необходимое количество строк
             int units = 1;                                                                  //счетчик для определения типа параметра rows.cells[0]=Parameter
             // The for body runs only once. The while loops move i through every row and leave it
-            // at index1, and then the loop ends.
-            for (int i = 0; i <= index1; i++)
+            // at rowCount, and then the loop ends.
+            for (int i = 0; i <= rowCount; i++)
             {
                 grid.Rows[i].Cells[0].Value = "Temperature (°С)";
                 grid.Rows[i].Cells[0].Style.BackColor = Color.DarkSalmon;
@@ -315,7 +314,7 @@ namespace UniversalProgram
         /// </summary>
         private void DDM_Brain(int[] Temp, int[] Volt, int[] Bias, int[] Tx_pwr, int[] Rx_pwr, int SlaveAddr, int? Table, DataGridView grid)
         {
-            int index1 = (Temp.Length + Volt.Length + Bias.Length + Tx_pwr.Length + Rx_pwr.Length) / 2;
+            int rowCount = (Temp.Length + Volt.Length + Bias.Length + Tx_pwr.Length + Rx_pwr.Length) / 2;
             if (Table != null)
             {
                 // The table write here passes 1 where ShowAWFromTable passes 0, and it waits 100
@@ -323,12 +322,12 @@ namespace UniversalProgram
                 connectedDevice.writeFromInterface(Convert.ToByte(SlaveAddr), 127, 1, new byte[] { Convert.ToByte(Table) });
                 Thread.Sleep(100);
             }
-            // Only 127 bytes are read from offset 0, so every value and flag offset in the memory
-            // map must be below the returned length. Mass_AW is replaced by the returned array,
-            // not filled in place.
+            // Only 128 bytes (count 127) are read from offset 0, so every value and flag offset in
+            // the memory map must be below the returned length. Mass_AW is replaced by the
+            // returned array, not filled in place.
             Mass_AW = connectedDevice.readFromInterface(Convert.ToByte(SlaveAddr), 0, 127); //  Read full data from interface
 
-            for (int i = 0; i <= index1; i++)
+            for (int i = 0; i <= rowCount; i++)
             {
                 // count walks the offset array two at a time and restarts for each group. Each
                 // array therefore holds consecutive pairs of first and second byte.
@@ -399,8 +398,7 @@ namespace UniversalProgram
         private string Transform_QSFP(int One, int start_interval, int stop_interval)
         {
             string a = Convert.ToString(One, 2).PadLeft(8, '0');                    // Битовое представление параметра
-            string b = a.Substring(7 - start_interval, 4); // Формирование строки с заданным интервалом
-            return b;
+            return a.Substring(7 - start_interval, 4); // Формирование строки с заданным интервалом
         }
 
         /// <summary>
