@@ -30,7 +30,7 @@ namespace UniversalProgram
         {
             // Parses through a byte, so input above FF throws OverflowException and non-hex text
             // throws FormatException; "A" pads to "0A", giving 10.
-            return Convert.ToInt32(Convert.ToByte(_str.ToString().PadLeft(2, '0'), 16));
+            return Convert.ToByte(_str.PadLeft(2, '0'), 16);
         }
         /// <summary>
         /// 将字符转换成16进制的字符

@@ -46,8 +46,8 @@ namespace UniversalProgram
         public static int str_byte_2_int(string str)
         {
             // Padding makes a single digit such as "f" read as "0f"; the value is always 0 to 255.
-            str = str.ToString().PadLeft(2, '0');
-            return Convert.ToInt32((Convert.ToByte(str, 16)));
+            str = str.PadLeft(2, '0');
+            return Convert.ToByte(str, 16);
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace UniversalProgram
             // gives "00000101".
             string HEX = data.ToString("X");
 
-            return HEX = (Convert.ToString(Convert.ToInt32(HEX, 16), 2)).PadLeft(8, '0');
+            return Convert.ToString(Convert.ToInt32(HEX, 16), 2).PadLeft(8, '0');
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace UniversalProgram
             {
                 // 0xFF00 gives -(0.004 + 256*255/65535) = about -1.0; the 0.004 shifts every
                 // negative result a little further from zero.
-                res = Convert.ToString(Math.Round((Convert.ToDouble(-1) * (0.004 + 256.0 * (65535 - temp) / 65535)), 3));
+                res = Convert.ToString(Math.Round(-(0.004 + 256.0 * (65535 - temp) / 65535), 3));
             }
             return res;
         }
@@ -168,7 +168,7 @@ namespace UniversalProgram
             }
             else
             {
-                res = Convert.ToString(Math.Round((Convert.ToDouble(-1) * (0.004 + 256.0 * (65535 - temp) / 65535)), 3));
+                res = Convert.ToString(Math.Round(-(0.004 + 256.0 * (65535 - temp) / 65535), 3));
             }
             return res;
         }
