@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The main window's jobs over the CP2112 stand-in: connect, read, show, edit, checksums, write,
+/// The main window over the CP2112 stand-in: connect, read, show, edit, checksums, write,
 /// files and the log.
 /// </summary>
 public class MainWindowTests
